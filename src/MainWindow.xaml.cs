@@ -1,0 +1,15 @@
+namespace WpfApplication1 {
+    public partial class Window1 : System.Windows.Window {
+        public Window1() {
+            InitializeComponent();
+        }
+        
+        /// <summary>
+        /// Show is modeless, so each click opens another independent Window2.
+        /// </summary>
+        void OpenWindow_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
+            Window2 window2Window = new Window2();
+            window2Window.Show();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace WpfApplication1 {
+    public partial class Window2 : Window {
+        public Window2() {
+            InitializeComponent();
+        }
+        
+        /// <summary>
+        /// Each click shows a new modeless Window3; earlier ones stay open.
+        /// </summary>
+        void OpenWindow_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
+            Window3 window3Window = new Window3();
+            window3Window.Show();
+        }
+    }
+}
