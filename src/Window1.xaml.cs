@@ -8,8 +8,7 @@ namespace WpfApplication1 {
         /// Show is modeless, so each click opens another independent Window2.
         /// </summary>
         void OpenWindow_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
-            Window2 window2Window = new Window2();
-            window2Window.Show();
+            new Window2().Show();
         }
     }
 }

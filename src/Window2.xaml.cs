@@ -12,8 +12,7 @@ namespace WpfApplication1 {
         /// Each click shows a new modeless Window3; earlier ones stay open.
         /// </summary>
         void OpenWindow_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
-            Window3 window3Window = new Window3();
-            window3Window.Show();
+            new Window3().Show();
         }
     }
 }
